@@ -4,7 +4,7 @@ namespace Rebex.Exchange
     using System.Xml;
     using System.Xml.XPath;
 
-    internal class EWSPropertyItem : EWSItem
+    internal class EWSPropertyItem : APC
     {
         public EWSPropertyItem(string id, string type) : base(id, type)
         {
@@ -14,11 +14,11 @@ namespace Rebex.Exchange
         {
             // Lookup key is the type, a slash, then the id; on a miss a new item is created and
             // added to the cache.
-            EWSPropertyItem item = EWSCache.Find<EWSPropertyItem>(type + "/" + id);
+            EWSPropertyItem item = VE.T<EWSPropertyItem>(type + "/" + id);
             if (item == null)
             {
                 item = new EWSPropertyItem(id, type);
-                EWSCache.Add(item);
+                VE.J(item);
             }
             return item;
         }
@@ -29,7 +29,7 @@ namespace Rebex.Exchange
             // one empty element.
             if (base.ElementName != null)
             {
-                xout.WriteStartElement(EWSTools.ToPrefix(XmlNamespace), base.ElementName, XmlNamespace);
+                xout.WriteStartElement(QPC.V(XmlNamespace), base.ElementName, XmlNamespace);
             }
             if (base.ElementName != null)
             {
