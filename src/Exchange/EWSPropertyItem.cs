@@ -6,34 +6,34 @@ namespace Rebex.Exchange
 
     internal class EWSPropertyItem : APC
     {
-        public EWSPropertyItem(string id, string type) : base(id, type)
+        public EWSPropertyItem(string elementName, string xmlNamespace) : base(elementName, xmlNamespace)
         {
         }
 
-        public static EWSPropertyItem ReadFrom(string id, string type)
+        public static EWSPropertyItem GetOrCreate(string elementName, string xmlNamespace)
         {
-            // Lookup key is the type, a slash, then the id; on a miss a new item is created and
+            // Lookup key is the namespace, a slash, then the element name; on a miss a new item is created and
             // added to the cache.
-            EWSPropertyItem item = VE.T<EWSPropertyItem>(type + "/" + id);
+            EWSPropertyItem item = VE.T<EWSPropertyItem>(xmlNamespace + "/" + elementName);
             if (item == null)
             {
-                item = new EWSPropertyItem(id, type);
+                item = new EWSPropertyItem(elementName, xmlNamespace);
                 VE.J(item);
             }
             return item;
         }
 
-        public void WriteTo(XmlWriter xout, EWSInternal eews)
+        public void WriteTo(XmlWriter writer, EWSInternal value)
         {
             // With a null element name nothing is written; otherwise the start and end tags form
             // one empty element.
             if (base.ElementName != null)
             {
-                xout.WriteStartElement(QPC.V(XmlNamespace), base.ElementName, XmlNamespace);
+                writer.WriteStartElement(QPC.V(XmlNamespace), base.ElementName, XmlNamespace);
             }
             if (base.ElementName != null)
             {
-                xout.WriteEndElement();
+                writer.WriteEndElement();
             }
         }
     }

@@ -36,7 +36,7 @@ namespace EwsXml.Tests
 			Assert.IsType<JMC>(JMC.YE("Item", Types));
 			Assert.IsType<WKW>(WKW.YE("Shared", Messages));
 			Assert.IsType<CKW>(CKW.YE("Shared", Messages));
-			Assert.Same(EWSPropertyItem.ReadFrom("Item", Types), EWSPropertyItem.ReadFrom("Item", Types));
+			Assert.Same(EWSPropertyItem.GetOrCreate("Item", Types), EWSPropertyItem.GetOrCreate("Item", Types));
 		}
 
 		[Fact]
@@ -47,11 +47,11 @@ namespace EwsXml.Tests
 			Assert.Equal(expected, Xml(w => XmlElementNode.GetOrCreate("Item", Types).WriteTo(w, new GLY())));
 			Assert.Equal(expected, Xml(w => EmptyElementSerializer.GetOrCreate("Item", Types).Write(w, new GZY())));
 			Assert.Equal(expected, Xml(w => ExchangeElement.GetOrCreate("Item", Types).Write(w, new GDY())));
-			Assert.Equal(expected, Xml(w => EWSPropertyItem.ReadFrom("Item", Types).WriteTo(w, new EWSInternal())));
+			Assert.Equal(expected, Xml(w => EWSPropertyItem.GetOrCreate("Item", Types).WriteTo(w, new EWSInternal())));
 			Assert.Equal("<m:Item" + M + " />", Xml(w => PXC.YE("Item", Messages).WE(w, new DYY())));
 			Assert.Equal("<Item xmlns=\"urn:x\" />", Xml(w => PXC.YE("Item", "urn:x").WE(w, new DYY())));
 			Assert.Equal("", Xml(w => PXC.YE(null, Types).WE(w, new DYY())));
-			Assert.Equal("", Xml(w => EWSPropertyItem.ReadFrom(null, Types).WriteTo(w, new EWSInternal())));
+			Assert.Equal("", Xml(w => EWSPropertyItem.GetOrCreate(null, Types).WriteTo(w, new EWSInternal())));
 			Assert.Throws<NotSupportedException>(() => Xml(w => PXC.YE("Item", Types).WE(w, (object)new DYY())));
 		}
 
