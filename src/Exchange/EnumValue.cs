@@ -1,6 +1,4 @@
 using System.Xml;
-using QXM=Rebex.Exchange.QPC;
-using XHM=Rebex.Exchange.JPC;
 
 namespace Rebex.Exchange {
     
@@ -49,9 +47,9 @@ namespace Rebex.Exchange {
         public void WriteXml(XmlWriter writer, GQY context) {
             // With no element name, the value goes into the element the caller already opened.
             if (ElementName!=null) {
-                writer.WriteStartElement(QXM.V(XmlNamespace), ElementName, XmlNamespace);
+                writer.WriteStartElement(QPC.V(XmlNamespace), ElementName, XmlNamespace);
             }
-            ValueWriter.C(writer, context.D, "Format", "http://schemas.microsoft.com/exchange/services/2006/types", XHM.C);
+            ValueWriter.C(writer, context.D, "Format", "http://schemas.microsoft.com/exchange/services/2006/types", JPC.C);
             // Must test the same condition as the start, so every opened element is closed.
             if (ElementName!=null) {
                 writer.WriteEndElement();
