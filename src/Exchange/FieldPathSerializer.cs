@@ -13,38 +13,38 @@ namespace Rebex.Exchange {
         }
 
         public static FieldPathSerializer GetInstance(string elementName, string xmlNamespace) {
-            FieldPathSerializer temp = VE.T<FieldPathSerializer>((xmlNamespace + "/" + elementName));
-            if ((temp == null)) {
-                temp = new FieldPathSerializer(elementName, xmlNamespace);
-                VE.J(temp);
+            FieldPathSerializer serializer = VE.T<FieldPathSerializer>(xmlNamespace + "/" + elementName);
+            if (serializer == null) {
+                serializer = new FieldPathSerializer(elementName, xmlNamespace);
+                VE.J(serializer);
             }
-            return temp;
+            return serializer;
         }
 
-        public void Write(System.Xml.XmlWriter xmlWriter, HVY value) {
+        public void Write(XmlWriter xmlWriter, HVY value) {
             // Start and end tests must agree, or the writer is left with an unclosed or extra end
             // element.
-            if ((this.ElementName != null)) {
+            if (this.ElementName != null) {
                 xmlWriter.WriteStartElement(QPC.V(this.XmlNamespace), this.ElementName, this.XmlNamespace);
             }
             // A null D writes an empty wrapper, or nothing at all when ElementName is null.
-            if ((value.D != null)) {
+            if (value.D != null) {
                 // These are exact type checks: a subclass of EDY, LDY or SDY matches none and
                 // writes no field element, and at most one branch ever runs.
-                if ((value.D.GetType() == typeof(EDY))) {
+                if (value.D.GetType() == typeof(EDY)) {
                     this.indexedFieldSerializer = QBC.YE("IndexedFieldURI", "http://schemas.microsoft.com/exchange/services/2006/types");
-                    this.indexedFieldSerializer.WE(xmlWriter, ((EDY)(value.D)));
+                    this.indexedFieldSerializer.WE(xmlWriter, (EDY)value.D);
                 }
-                if ((value.D.GetType() == typeof(LDY))) {
+                if (value.D.GetType() == typeof(LDY)) {
                     this.extendedFieldSerializer = JBC.YE("ExtendedFieldURI", "http://schemas.microsoft.com/exchange/services/2006/types");
-                    this.extendedFieldSerializer.WE(xmlWriter, ((LDY)(value.D)));
+                    this.extendedFieldSerializer.WE(xmlWriter, (LDY)value.D);
                 }
-                if ((value.D.GetType() == typeof(SDY))) {
+                if (value.D.GetType() == typeof(SDY)) {
                     this.fieldSerializer = KBC.YE("FieldURI", "http://schemas.microsoft.com/exchange/services/2006/types");
-                    this.fieldSerializer.WE(xmlWriter, ((SDY)(value.D)));
+                    this.fieldSerializer.WE(xmlWriter, (SDY)value.D);
                 }
             }
-            if ((this.ElementName != null)) {
+            if (this.ElementName != null) {
                 xmlWriter.WriteEndElement();
             }
         }
