@@ -23,8 +23,7 @@ namespace Rebex.Exchange
 		{
 			// Same key shape as PXC; when the lookup returns null, a new instance is created and
 			// handed to VE.J.
-			string key = namespaceUri + "/" + name;
-			JMC obj = VE.T<JMC> (key);
+			JMC obj = VE.T<JMC> (namespaceUri + "/" + name);
 			if (obj == null)
 			{
 				obj = new JMC (name, namespaceUri);

@@ -23,8 +23,7 @@ namespace Rebex.Exchange
 		{
 			// The key joins namespace and name with a slash, so "urn:a" and "Item" give
 			// "urn:a/Item"; each such pair shares one instance.
-			string key = namespaceUri + "/" + name;
-			PXC obj = VE.T<PXC> (key);
+			PXC obj = VE.T<PXC> (namespaceUri + "/" + name);
 			if (obj == null)
 			{
 				obj = new PXC (name, namespaceUri);

@@ -3,7 +3,7 @@ using System.Xml;
 
 namespace Rebex.Exchange
 {
-	internal abstract class TPC<T> : Rebex.Exchange.APC
+	internal abstract class TPC<T> : APC
 	{
 		public TPC(string name, string ns) : base(name, ns)
 		{
