@@ -1398,12 +1398,12 @@ namespace Rebex.Exchange
 				// Members always uses the "m" prefix and the messages namespace, whatever
 				// XmlNamespace is. The entries themselves go into the types namespace.
 				writer.WriteStartElement( "m", "Members", "http://schemas.microsoft.com/exchange/services/2006/messages" );
-				foreach ( YNY item in value.C )
+				foreach ( YNY member in value.C )
 				{
 					// Every entry, member or owner, is written as IdentityDetails in the types
 					// namespace.
 					_identityWriter = FQW.YE( "IdentityDetails", "http://schemas.microsoft.com/exchange/services/2006/types" );
-					_identityWriter.WE( writer, item );
+					_identityWriter.WE( writer, member );
 				}
 				// Members is closed before Owners opens, so the two lists are siblings rather than
 				// nested.
@@ -1416,10 +1416,10 @@ namespace Rebex.Exchange
 				// Owners also uses the "m" prefix and the messages namespace, and always comes
 				// after Members.
 				writer.WriteStartElement( "m", "Owners", "http://schemas.microsoft.com/exchange/services/2006/messages" );
-				foreach ( YNY item2 in value.O )
+				foreach ( YNY owner in value.O )
 				{
 					_identityWriter = FQW.YE( "IdentityDetails", "http://schemas.microsoft.com/exchange/services/2006/types" );
-					_identityWriter.WE( writer, item2 );
+					_identityWriter.WE( writer, owner );
 				}
 				writer.WriteEndElement();
 			}
