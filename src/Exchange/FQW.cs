@@ -13,8 +13,7 @@ namespace Rebex.Exchange
 
 		public static FQW YE (string name, string namespaceUri)
 		{
-			string key = namespaceUri + "/" + name;
-			FQW obj = VE.T<FQW> (key);
+			FQW obj = VE.T<FQW> (namespaceUri + "/" + name);
 			if (obj == null)
 			{
 				obj = new FQW (name, namespaceUri);

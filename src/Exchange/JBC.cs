@@ -13,8 +13,7 @@ namespace Rebex.Exchange
 
 		public static JBC YE (string name, string namespaceUri)
 		{
-			string key = namespaceUri + "/" + name;
-			JBC obj = VE.T<JBC> (key);
+			JBC obj = VE.T<JBC> (namespaceUri + "/" + name);
 			if (obj == null)
 			{
 				obj = new JBC (name, namespaceUri);

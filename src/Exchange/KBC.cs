@@ -13,8 +13,7 @@ namespace Rebex.Exchange
 
 		public static KBC YE (string name, string namespaceUri)
 		{
-			string key = namespaceUri + "/" + name;
-			KBC obj = VE.T<KBC> (key);
+			KBC obj = VE.T<KBC> (namespaceUri + "/" + name);
 			if (obj == null)
 			{
 				obj = new KBC (name, namespaceUri);

@@ -13,8 +13,7 @@ namespace Rebex.Exchange
 
 		public static MQW YE (string name, string namespaceUri)
 		{
-			string key = namespaceUri + "/" + name;
-			MQW obj = VE.T<MQW> (key);
+			MQW obj = VE.T<MQW> (namespaceUri + "/" + name);
 			if (obj == null)
 			{
 				obj = new MQW (name, namespaceUri);

@@ -13,8 +13,7 @@ namespace Rebex.Exchange
 
 		public static QBC YE (string name, string namespaceUri)
 		{
-			string key = namespaceUri + "/" + name;
-			QBC obj = VE.T<QBC> (key);
+			QBC obj = VE.T<QBC> (namespaceUri + "/" + name);
 			if (obj == null)
 			{
 				obj = new QBC (name, namespaceUri);
