@@ -12,8 +12,8 @@ namespace Rebex.Exchange
 
         public static EWSPropertyItem GetOrCreate(string elementName, string xmlNamespace)
         {
-            // Lookup key is the namespace, a slash, then the element name; on a miss a new item is created and
-            // added to the cache.
+            // Lookup key is the namespace, a slash, then the element name; on a miss a new item is
+            // created and added to the cache.
             EWSPropertyItem item = VE.T<EWSPropertyItem>(xmlNamespace + "/" + elementName);
             if (item == null)
             {
